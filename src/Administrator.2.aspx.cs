@@ -13,30 +13,6 @@ using System.IO;
 
 public partial class Administrator : System.Web.UI.Page
 {
-    protected void Page_Load(object sender, EventArgs e)
-    {
-        if ((Convert.ToString(Session["Username"]) == "") && (Convert.ToString(Session["Password"]) == ""))
-        {
-            Response.Redirect("Home.aspx");
-        }
-        else
-        {
-            if (!IsPostBack)
-            {
-
-                string adm_user_id = Convert.ToString(Session["Username"]);
-                string adm_password = Convert.ToString(Session["Password"]);
-
-                lbl_msg.Text = "Welcome To Administrator Panel : " + adm_user_id ;
-
-                make_gridview_company_applied_for_exam();
-
-                show_default_question();
-
-            }
-        }    
-
-    }
 
     Function fn = new Function();
 
@@ -111,16 +87,6 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "ON LINE EXAM PAPER METHOD START"
 
-    protected void lnk_btn_insert_question_Click(object sender, EventArgs e)
-    {
-        
-        MultiView1.ActiveViewIndex = 1;
-
-        lbl_msg.Text = " Welcome To Admin's Panel ";
-
-        btn_select_question_Click();
-        
-    }
 
 
 
@@ -128,12 +94,6 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "Regiatered Comapny for Online Exam method start"
 
-    protected void lnkbtn_company_registered_Click(object sender, EventArgs e)
-    {
-        MultiView1.ActiveViewIndex = 3;
-
-        load_all_registered_company();
-    }  
 
     #endregion "Regiatered Comapny for Online Exam method end"
 
@@ -192,19 +152,6 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "selectedcandidate link button s"
 
-    protected void lnkbtn_selected_candidate_Click(object sender, EventArgs e)
-    {
-        MultiView1.ActiveViewIndex = 4;
-
-        load_selected_candidate_for_admin();
-        
-    }
-    protected void lnkbtn_admin_question_Click(object sender, EventArgs e)
-    {
-       
-        MultiView1.ActiveViewIndex = 2;
-
-    }
 
     #endregion "selectedcandidate link button e"
 
@@ -222,14 +169,6 @@ public partial class Administrator : System.Web.UI.Page
     #endregion"FUNTIONS FOR SELECTED CANDIDATE IN load_selected_candidate_for_admin END !"
 
     #region "fUNCTIONS FOR DEACTIVATE THE COMPANY TO REVOKE HIS PERMITTION TO CONDUCT TEST START"
-    protected void Deactivate(Object sender, GridViewCommandEventArgs e)
-    {
-        if (e.CommandName == "Deactivate")
-        {
-            int row_index = Convert.ToInt32(e.CommandArgument);
-            make_deactive_company(Convert.ToInt32(GridView_registered_company.Rows[row_index].Cells[3].Text));
-        }
-    }
 
     static string query5;
     public void make_deactive_company(int DeactiveCompany_No)
@@ -243,10 +182,6 @@ public partial class Administrator : System.Web.UI.Page
     #endregion "fUNCTIONS FOR DEACTIVATE THE COMPANY TO REVOKE HIS PERMITTION TO CONDUCT TEST END"
 
     #region "fUNCTIONS FOR DELETE THE COMPANY TO REVOKE HIS PERMITTION TO CONDUCT TEST START"
-    protected void Delete(Object sender, GridViewDeleteEventArgs e)
-    {
-        make_delete_company(Convert.ToInt32(GridView_registered_company.Rows[e.RowIndex].Cells[3].Text));
-    }
 
     static string query14;
     public void make_delete_company(int DeleteCompany_No)
@@ -261,14 +196,6 @@ public partial class Administrator : System.Web.UI.Page
 
 
    
-    protected void select(Object sender, GridViewCommandEventArgs e)
-    {
-        if (e.CommandName == "select")
-        {
-            Label2.Text = "You Clicked Select Button" + Convert.ToInt32(e.CommandArgument);
-            select_company(Convert.ToInt32(GridView_company_applied_for_exam.Rows[Convert.ToInt32(e.CommandArgument)].Cells[2].Text));
-        }
-    }
     static string query12;
     public void select_company(int select_company_No)
     {
@@ -326,15 +253,7 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "BUTTON PREVIEW AND GO BACK METHOD SATRT "
 
-    protected void lk_preview_Click(object sender, EventArgs e)
-    {
-        insert_question_and_show();       
-    }
 
-    protected void btn_submit_Click(object sender, EventArgs e)
-    {
-        submit_question();
-    }
 
 
     #endregion "BUTTON PREVIEW AND GO BACK METHOD END "
@@ -551,9 +470,6 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "DDL QUESTION TYPE METHOD START"
 
-    protected void ddl_question_type_SelectedIndexChanged(object sender, EventArgs e)
-    {
-    }
     #endregion "DDL QUESTION TYPE METHOD END"
 
     #region"FUNTIONS FOR SHOWING ALL THE DEFAULT QUESTION START"
@@ -622,39 +538,7 @@ public partial class Administrator : System.Web.UI.Page
     int index_no = 0;
     IEnumerator records;
     ICollection data;
-    protected void lnkbtn_previous_Click(object sender, EventArgs e)
-    {
-        
-        string us_test_type_in = "";
-        if (ddl_question_type.SelectedItem != null)
-            us_test_type_in = ddl_question_type.SelectedItem.Text;
-      
-        string bdtest = Convert.ToString(us_test_type_in);
 
-        AssignPageNumber = true;
-        int i = 0;
-
-        index_no = index_no - 1;
-
-        DataList_show_default_ques.DataSource = data;
-        DataList_show_default_ques.DataBind();
-    }
-
-    protected void lnkbtn_next_Click(object sender, EventArgs e)
-    {
-        string us_test_type_in = "";
-        if (ddl_question_type.SelectedItem != null)
-            us_test_type_in = ddl_question_type.SelectedItem.Text;
-      
-        string bdtest = Convert.ToString(us_test_type_in);
-
-        AssignPageNumber = true;
-        int i = 0;
-        index_no = index_no + 1;
-
-        DataList_show_default_ques.DataSource = data;
-        DataList_show_default_ques.DataBind();
-    }
 
     #endregion"MOVEMENTS IN DEFAULT QUESTION GO BACK & GO FORWARD END"
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Administrator.aspx.cs" Inherits="Administrator" EnableViewStateMac="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Administrator.aspx.cs" Inherits="Administrator" EnableViewStateMac="false" %>
 
 <%@ Register Src="control/Header1.ascx" TagName="Header1" TagPrefix="uc1" %>
 <%@ Register Src="control/SignOut.ascx" TagName="SignOut" TagPrefix="uc2" %>
@@ -281,7 +281,7 @@
                                                 </table>
                                             </ItemTemplate>
                                         </asp:DataList>
-                                        <asp:LinkButton ID="lnkbtn_previous" runat="server" Font-Names="Verdana" Font-Size="7pt" Font-Underline="False" ToolTip="Click Here To Go Previous Question" OnClick="lnkbtn_previous_Click">< Previous</asp:LinkButton>
+                                        <asp:LinkButton ID="lnkbtn_previous" runat="server" Font-Names="Verdana" Font-Size="7pt" Font-Underline="False" ToolTip="Click Here To Go Previous Question" OnClick="lnkbtn_previous_Click">&lt; Previous</asp:LinkButton>
                                         <asp:LinkButton ID="lnkbtn_next" runat="server" Font-Names="Verdana" Font-Size="7pt" Font-Underline="False" ToolTip="Click Here To Go Next Question" OnClick="lnkbtn_next_Click">Next ></asp:LinkButton></td>
                                 </tr>
                             </table>

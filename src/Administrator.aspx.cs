@@ -17,32 +17,38 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
     private string conn = GlobalConnection .common ();
     protected void Page_Load(object sender, EventArgs e)
     {
-
-        if (!IsPostBack)
+        if ((Convert.ToString(Session["Username"]) == "") && (Convert.ToString(Session["Password"]) == ""))
         {
-            MultiView1.ActiveViewIndex = 0;
-            sp_return_question_no();
-            show_company_applied_for_exam();
-            show_registerd_for_exam_company();
-            x = 0;
-        }
-        if (x == 0)
-        {
-            lnkbtn_previous.Enabled = false;
+            Response.Redirect("Home.aspx");
         }
         else
         {
+            if (!IsPostBack)
+            {
+                string adm_user_id = Convert.ToString(Session["Username"]);
+                string adm_password = Convert.ToString(Session["Password"]);
+
+                lbl_msg.Text = "Welcome To Administrator Panel : " + adm_user_id ;
+
+                MultiView1.ActiveViewIndex = 0;
+                sp_return_question_no();
+                make_gridview_company_applied_for_exam();
+                show_registerd_for_exam_company();
+                x = 0;
+            }
+            if (x == 0)
+            {
+                lnkbtn_previous.Enabled = false;
+            }
+            else
+            {
                 lnkbtn_previous.Enabled = true;
             }
+        }
     }   
     protected void lnk_btn_sigout_Click(object sender, EventArgs e)
     {
         
-    }
-    protected void LinkButton1_Click(object sender, EventArgs e)
-    {
-        MultiView1.ActiveViewIndex = 0;
-        show_company_applied_for_exam();
     }
     protected void lnk_btn_insert_question_Click(object sender, EventArgs e)
     {
@@ -404,7 +410,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 con.Open();
                 tran = con.BeginTransaction();
                 cmd = new SqlCommand("sp_deactivate_registered_company",con );
-                cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.CommandType = CommandType.StoredProcedure;
                 SqlParameter jid = new SqlParameter();
                 jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
                 jid.Value = jobid.ToString();
