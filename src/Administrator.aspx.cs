@@ -274,6 +274,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 con.Open();
                 trans = con.BeginTransaction();
                 cmd = new SqlCommand("sp_activate_company_for_online_exam",con );
+                cmd.Transaction = trans;
                 cmd.CommandType = CommandType.StoredProcedure;
                 SqlParameter jid = new SqlParameter();
                 jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
@@ -372,6 +373,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             con.Open();
             tran = con.BeginTransaction();
             cmd = new SqlCommand("sp_delete_company_job",con);
+            cmd.Transaction = tran;
             cmd.CommandType = CommandType.StoredProcedure;
             SqlParameter jid = new SqlParameter();
             jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
@@ -379,8 +381,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             int temp = cmd.ExecuteNonQuery();
             if (temp != 0)
             {
-                show_registerd_for_exam_company();
                 tran.Commit();
+                show_registerd_for_exam_company();
             }
             else
             {
@@ -410,7 +412,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 con.Open();
                 tran = con.BeginTransaction();
                 cmd = new SqlCommand("sp_deactivate_registered_company",con );
-                    cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Transaction = tran;
+                cmd.CommandType = CommandType.StoredProcedure;
                 SqlParameter jid = new SqlParameter();
                 jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
                 jid.Value = jobid.ToString();
@@ -418,8 +421,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 GridView_registered_company.Rows[idx].Cells[6].Enabled = false;
                 if (temp != 0)
                 {
-                    show_registerd_for_exam_company();
                     tran.Commit();
+                    show_registerd_for_exam_company();
                 }
                 else
                 {
