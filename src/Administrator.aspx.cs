@@ -342,7 +342,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
        long ques_no = Int64.Parse (lbl_question_no.Text);
        
       string ques_text = txt_question_text.Text;
-      string filepath = Session["filepath"].ToString();
+      string filepath = Convert.ToString(Session["filepath"]);
+      Session.Remove("filepath");
        string ans_option_a = txt_ans_a.Text;
        string ans_option_b = txt_ans_b.Text;
        string ans_option_c = txt_ans_c.Text;
