@@ -27,8 +27,10 @@ stop() {
     for name in nginx fastcgi sqlserver; do
         if [ -f "$RUN/$name.pid" ]; then
             pid=$(cat "$RUN/$name.pid")
-            kill "$pid" 2>/dev/null || true
-            while kill -0 "$pid" 2>/dev/null; do sleep 0.1; done
+            if grep -q "$name" "/proc/$pid/cmdline" 2>/dev/null; then
+                kill "$pid"
+                while kill -0 "$pid" 2>/dev/null; do sleep 0.1; done
+            fi
             rm -f "$RUN/$name.pid"
         fi
     done
