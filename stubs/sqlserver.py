@@ -4,7 +4,8 @@
 It speaks the part of the TDS protocol that Mono's System.Data.SqlClient uses (pre-login without
 encryption, login, SQL batches, stored-procedure calls, sp_executesql, begin/commit/rollback) on
 127.0.0.1, and does the work in a fresh sqlite3 database. It runs the schema file first, holding each
-"create procedure" as its name, parameters and body, then the data files, in go-separated batches.
+"create procedure" as its name and body (a call's parameters bind to the body's @names), then the data
+files, in go-separated batches.
 
     python3 stubs/sqlserver.py PORT SCHEMA.sql [DATA.sql ...]
 """
@@ -69,9 +70,6 @@ class Reader:
 
     def b_varchar(self):
         return self.take(2 * self.unpack("B")).decode("utf-16-le")
-
-    def us_varchar(self):
-        return self.take(2 * self.unpack("H")).decode("utf-16-le")
 
     def skip_all_headers(self):
         self.take(self.unpack("I") - 4)
