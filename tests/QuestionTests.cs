@@ -26,7 +26,7 @@ public class QuestionTests : IClassFixture<QuestionsSite>
 
     static Browser InsertView() => new Browser().SignIn("admin", "admin123").PostBack("lnk_btn_insert_question");
 
-    static string QuestionNo(Browser browser) => Regex.Match(browser.Html, "<span id=\"lbl_question_no\"[^>]*>([^<]*)<").Groups[1].Value;
+    static string QuestionNo(Browser browser) => browser.Label("lbl_question_no");
 
     /// <summary>See Upload Question, then the questions of one type.</summary>
     static Browser OfType(Browser browser, string type) =>

@@ -54,7 +54,10 @@ public sealed class Browser
     /// <summary>The page's text without tags, as a reader sees it.</summary>
     public string Text => Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(Html, "<[^>]+>", " ")), @"\s+", " ");
 
-    public string Message => WebUtility.HtmlDecode(Regex.Match(Html, "<span id=\"lbl_msg\"[^>]*>([^<]*)</span>").Groups[1].Value);
+    public string Message => Label("lbl_msg");
+
+    /// <summary>The text of the label with this id.</summary>
+    public string Label(string id) => WebUtility.HtmlDecode(Regex.Match(Html, "<span id=\"" + id + "\"[^>]*>([^<]*)</span>").Groups[1].Value);
 
     public Browser Get(string page) => Send(new HttpRequestMessage(HttpMethod.Get, page));
 
