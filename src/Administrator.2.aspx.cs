@@ -19,7 +19,7 @@ public partial class Administrator : System.Web.UI.Page
     
     #region"FUNTIONS FOR SHOWING COMPANY APPLIED FOR EXAM IN admin part START"
 
-    static string query1;
+    string query1;
 
     public void make_gridview_company_applied_for_exam()
     {         
@@ -137,13 +137,14 @@ public partial class Administrator : System.Web.UI.Page
 
         if (GridView_registered_company.Rows.Count == 0)
         {
-            Label12.Visible = false;
-            GridView_registered_company.Visible = true;
+            Label12.Visible = true;
+            GridView_registered_company.Visible = false;
         }
         else
         {
             GridView_registered_company.HeaderRow.TableSection = TableRowSection.TableHeader;
             Label12.Visible = false;
+            GridView_registered_company.Visible = true;
 
         }
 
@@ -170,7 +171,7 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "fUNCTIONS FOR DEACTIVATE THE COMPANY TO REVOKE HIS PERMITTION TO CONDUCT TEST START"
 
-    static string query5;
+    string query5;
     public void make_deactive_company(int DeactiveCompany_No)
     {
         query5 = "update Test_Job_Info set State ='InActive' , DateOfPaymentClearForExam = null,UserName = null ,UserPassword = null where JobID = " + DeactiveCompany_No + "";
@@ -183,7 +184,7 @@ public partial class Administrator : System.Web.UI.Page
 
     #region "fUNCTIONS FOR DELETE THE COMPANY TO REVOKE HIS PERMITTION TO CONDUCT TEST START"
 
-    static string query14;
+    string query14;
     public void make_delete_company(int DeleteCompany_No)
     {
         query14 = "delete from  Test_Job_Info where JobID = " + DeleteCompany_No + "";
@@ -196,7 +197,7 @@ public partial class Administrator : System.Web.UI.Page
 
 
    
-    static string query12;
+    string query12;
     public void select_company(int select_company_No)
     {
         query12 = "update Test_Job_Info set State ='Active' where JobID = " + select_company_No + "";
@@ -319,6 +320,12 @@ public partial class Administrator : System.Web.UI.Page
             x1 = 1;
 
         }
+        string image_extension = Path.GetExtension(filename);
+        if (FileUpload_ques_image.HasFile && image_extension != ".jpg" && image_extension != ".JPG" && image_extension != ".jpeg" && image_extension != ".text")
+        {
+            x = 1;
+
+        }
 
 
 
@@ -346,7 +353,7 @@ public partial class Administrator : System.Web.UI.Page
 
     #region"SUBMIT  QUESTION METHOD START"  
 
-    private static string query6;
+    private string query6;
 
 
     public void submit_question()
@@ -407,6 +414,12 @@ public partial class Administrator : System.Web.UI.Page
         if (s7 == "")
         {
             x1 = 1;
+
+        }
+        string image_extension = Path.GetExtension(filename);
+        if (FileUpload_ques_image.HasFile && image_extension != ".jpg" && image_extension != ".JPG" && image_extension != ".jpeg" && image_extension != ".text")
+        {
+            a = 1;
 
         }
 
@@ -476,11 +489,8 @@ public partial class Administrator : System.Web.UI.Page
 
     public void show_default_question()
     {
-        if (!IsPostBack)
-        {
-            DataList_show_default_ques.DataSource = CreateDataSource();
-            DataList_show_default_ques.DataBind();
-        }
+        DataList_show_default_ques.DataSource = CreateDataSource();
+        DataList_show_default_ques.DataBind();
     }
 
     #endregion"FUNTIONS FOR SHOWING ALL THE DEFAULT QUESTION END !"

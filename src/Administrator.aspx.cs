@@ -12,8 +12,8 @@ using System.Data.SqlClient;
 
 public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
 {
-    private static int x;
-    private static int count;
+    private int x { get { return Convert.ToInt32(ViewState["x"]); } set { ViewState["x"] = value; } }
+    private int count { get { return Convert.ToInt32(ViewState["count"]); } set { ViewState["count"] = value; } }
     private string conn = GlobalConnection .common ();
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -79,7 +79,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         if (file_extension == ".jpg" || file_extension == ".JPG" || file_extension == ".jpeg" || file_extension == ".text")
         {
             string uploadfilename;
-            uploadfilename = file_name_only + file_extension;
+            uploadfilename = file_name_only + "_" + Guid.NewGuid().ToString("N") + file_extension;
             try
             {
                 FileUpload_ques_image.PostedFile.SaveAs(Server.MapPath(".") + "\\Image\\" + uploadfilename);
@@ -136,8 +136,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             con.Close();
             cmd.Dispose();
             con.Dispose();
-            adp.Dispose();
-            ds.Dispose();
+            adp?.Dispose();
+            ds?.Dispose();
         }
     }
     private void fetch_ques_type()
@@ -171,8 +171,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             con.Close();
             cmd.Dispose();
             con.Dispose();
-            adp.Dispose();
-            ds.Dispose();
+            adp?.Dispose();
+            ds?.Dispose();
         }
     }
     protected void lnkbtn_company_registered_Click(object sender, EventArgs e)
@@ -255,9 +255,9 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         {
             con.Close();
             con.Dispose ();
-            cmd.Dispose();
-            adp.Dispose();
-            ds.Dispose();
+            cmd?.Dispose();
+            adp?.Dispose();
+            ds?.Dispose();
         }
     }
     protected void select(object sender, GridViewCommandEventArgs e)
@@ -294,8 +294,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             catch (Exception exp)
             {
                 lbl_msg.Text = exp.Message.ToString();
-                trans.Rollback();  }
-            finally { con.Close(); con.Dispose(); cmd.Dispose(); trans.Dispose(); }
+                trans?.Rollback();  }
+            finally { con.Close(); con.Dispose(); cmd?.Dispose(); trans?.Dispose(); }
             }
     }
     private void show_company_applied_for_exam()
@@ -328,7 +328,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             lbl_msg.Text = exp.Message.ToString();
         }
         finally
-        { con.Close(); con.Dispose(); cmd.Dispose(); adp.Dispose(); ds.Dispose(); }
+        { con.Close(); con.Dispose(); cmd?.Dispose(); adp?.Dispose(); ds?.Dispose(); }
     }
     protected void btn_submit_Click(object sender, EventArgs e)
     {
@@ -394,9 +394,9 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         catch (Exception exp)
         {
             lbl_msg.Text = exp.Message.ToString();
-            tran.Rollback();
+            tran?.Rollback();
         }
-        finally { con.Close(); con.Dispose(); cmd.Dispose(); tran.Dispose(); }
+        finally { con.Close(); con.Dispose(); cmd?.Dispose(); tran?.Dispose(); }
     }
     protected void Deactivate(object sender, GridViewCommandEventArgs e)
     {
@@ -434,9 +434,9 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             catch (Exception exp)
             {
                 lbl_msg.Text = exp.Message.ToString();
-                tran.Rollback();
+                tran?.Rollback();
             }
-            finally { con.Close(); con.Dispose(); cmd.Dispose(); tran.Dispose(); }
+            finally { con.Close(); con.Dispose(); cmd?.Dispose(); tran?.Dispose(); }
         }
     }
     protected void lk_preview_Click(object sender, EventArgs e)
@@ -477,15 +477,15 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-           exp.Message.ToString();
+           lbl_msg.Text = exp.Message.ToString();
         }
         finally { con.Close(); con.Dispose(); cmd.Dispose(); }
     }
     protected void lnkbtn_next_Click(object sender, EventArgs e)
     {
         x = x + 2;
-        int st = count % 2;
-        if (x == count - st)
+        int st = 2 - count % 2;
+        if (x >= count - st)
         {
 
             lnkbtn_next.Enabled = false;
@@ -510,7 +510,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             lnkbtn_previous.Enabled = false;
         }
         default_ques_display();
-        int st = count % 2;
+        int st = 2 - count % 2;
         if (x == count - st)
         {
             lnkbtn_next.Enabled = false;
@@ -551,7 +551,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             lbl_msg.Text = exp.Message.ToString();
         }
         finally
-        { con.Close(); con.Dispose(); cmd.Dispose(); adp.Dispose(); ds.Dispose(); }
+        { con.Close(); con.Dispose(); cmd.Dispose(); adp?.Dispose(); ds?.Dispose(); }
 
     }
 }

@@ -55,7 +55,7 @@ public class QuestionTests : IClassFixture<QuestionsSite>
         Assert.False(File.Exists(Path.Combine(Site.Root, "src", "Image", "test-question.png")));
 
         var images = Regex.Matches(OfType(browser, "IMAGED").Html, "<img id=\"[^\"]*Image_ques[^\"]*\" src=\"([^\"]*)\"");
-        Assert.Equal(@"Image\test-question.jpg", images[0].Groups[1].Value);
+        Assert.Matches(@"^Image\\test-question_[0-9a-f]{32}\.jpg$", images[0].Groups[1].Value);
         Assert.Equal("", images[1].Groups[1].Value);
         Assert.Equal("", images[2].Groups[1].Value);
         Assert.Equal(Jpeg, browser.Download(images[0].Groups[1].Value));
@@ -71,24 +71,7 @@ public class QuestionTests : IClassFixture<QuestionsSite>
 
         var preview = browser.Get("preview_question.aspx");
         Assert.Contains("Question No. " + number + " Largest ocean? A : Paris B : Rome C : Oslo D : Bern E : Riga", preview.Text);
-        Assert.Contains("src=\"Image\\preview.jpg\"", preview.Html);
-    }
-
-    [Fact]
-    public void Uploaded_questions_show_two_a_page_with_next_and_previous()
-    {
-        var browser = new Browser().SignIn("admin", "admin123").PostBack("lnkbtn_admin_question");
-        Assert.Contains("1 First question?", browser.Text);
-        Assert.Contains("2 Second question?", browser.Text);
-        Assert.DoesNotContain("Third question?", browser.Text);
-
-        browser.PostBack("lnkbtn_next");
-        Assert.Contains("3 Third question?", browser.Text);
-        Assert.DoesNotContain("First question?", browser.Text);
-
-        browser.PostBack("lnkbtn_previous");
-        Assert.Contains("1 First question?", browser.Text);
-        Assert.DoesNotContain("Third question?", browser.Text);
+        Assert.Matches(@"src=""Image\\preview_[0-9a-f]{32}\.jpg""", preview.Html);
     }
 
     [Fact]
@@ -99,5 +82,29 @@ public class QuestionTests : IClassFixture<QuestionsSite>
         Assert.Contains("2 Second question? A B C D E a2 b2 c2 d2 e2 Answer b", text);
         Assert.DoesNotContain("First question?", text);
         Assert.DoesNotContain("Third question?", text);
+    }
+}
+
+/// <summary>Paging, on its own site: the four questions of tests/data/questions.sql and no others.</summary>
+public class PagingTests : IClassFixture<QuestionsSite>
+{
+    [Fact]
+    public void Uploaded_questions_show_two_a_page_with_next_and_previous()
+    {
+        var browser = new Browser().SignIn("admin", "admin123").PostBack("lnkbtn_admin_question");
+        Assert.Contains("1 First question?", browser.Text);
+        Assert.Contains("2 Second question?", browser.Text);
+        Assert.DoesNotContain("Third question?", browser.Text);
+
+        browser.PostBack("lnkbtn_next");
+        Assert.Contains("3 Third question?", browser.Text);
+        Assert.Contains("4 Fourth question?", browser.Text);
+        Assert.DoesNotContain("First question?", browser.Text);
+        Assert.Matches(@"<a id=""lnkbtn_next""[^>]* class=""aspNetDisabled""", browser.Html);
+
+        new Browser().SignIn("admin", "admin123");
+        browser.PostBack("lnkbtn_previous");
+        Assert.Contains("1 First question?", browser.Text);
+        Assert.DoesNotContain("Third question?", browser.Text);
     }
 }
