@@ -320,8 +320,7 @@ public partial class Administrator : System.Web.UI.Page
             x1 = 1;
 
         }
-        string image_extension = Path.GetExtension(filename);
-        if (FileUpload_ques_image.HasFile && image_extension != ".jpg" && image_extension != ".JPG" && image_extension != ".jpeg" && image_extension != ".text")
+        if (FileUpload_ques_image.HasFile && !accepted_image_extension(Path.GetExtension(filename)))
         {
             x = 1;
 
@@ -416,8 +415,7 @@ public partial class Administrator : System.Web.UI.Page
             x1 = 1;
 
         }
-        string image_extension = Path.GetExtension(filename);
-        if (FileUpload_ques_image.HasFile && image_extension != ".jpg" && image_extension != ".JPG" && image_extension != ".jpeg" && image_extension != ".text")
+        if (FileUpload_ques_image.HasFile && !accepted_image_extension(Path.GetExtension(filename)))
         {
             a = 1;
 

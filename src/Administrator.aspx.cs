@@ -76,7 +76,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             file_name_only = file_name;
             file_extension = "";
         }
-        if (file_extension == ".jpg" || file_extension == ".JPG" || file_extension == ".jpeg" || file_extension == ".text")
+        if (accepted_image_extension(file_extension))
         {
             string uploadfilename;
             uploadfilename = file_name_only + "_" + Guid.NewGuid().ToString("N") + file_extension;
@@ -95,6 +95,10 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         else
             uploadMessage = "Format Not Supported";
         lbl_msg.Text = uploadMessage;
+    }
+    private static bool accepted_image_extension(string file_extension)
+    {
+        return file_extension == ".jpg" || file_extension == ".JPG" || file_extension == ".jpeg" || file_extension == ".text";
     }
     protected void lnkbtn_admin_question_Click(object sender, EventArgs e)
     {
