@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 
 public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
 {
-    private int x { get { return Convert.ToInt32(ViewState["x"]); } set { ViewState["x"] = value; } }
+    private int ques_offset { get { return Convert.ToInt32(ViewState["ques_offset"]); } set { ViewState["ques_offset"] = value; } }
     private int count { get { return Convert.ToInt32(ViewState["count"]); } set { ViewState["count"] = value; } }
     private string conn = GlobalConnection .common ();
     protected void Page_Load(object sender, EventArgs e)
@@ -34,9 +34,9 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 sp_return_question_no();
                 make_gridview_company_applied_for_exam();
                 show_registerd_for_exam_company();
-                x = 0;
+                ques_offset = 0;
             }
-            if (x == 0)
+            if (ques_offset == 0)
             {
                 lnkbtn_previous.Enabled = false;
             }
@@ -122,7 +122,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             adp.SelectCommand = cmd;
             
 
-            adp.Fill(ds, x, 2, "QuestionUpload");
+            adp.Fill(ds, ques_offset, 2, "QuestionUpload");
             adp.Fill(ds, "hh");
             count = ds.Tables["hh"].Rows.Count;
             if (ds.Tables["QuestionUpload"].Rows.Count > 0)
@@ -467,16 +467,15 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             SqlParameter ssid = new SqlParameter();
             ssid = cmd.Parameters.Add("@CompanyID", SqlDbType.VarChar, 50);
             ssid.Value = "Administrator";
-            int x = (int)cmd.ExecuteScalar();
-            if (x == 0)
+            int ques_count = (int)cmd.ExecuteScalar();
+            if (ques_count == 0)
             {
                 lbl_question_no.Text = "No Question Found";
                 lbl_question_no.Text = "1"; //this is inly for the first time
             }
             else
             {
-                int y = x + 1;
-                lbl_question_no.Text = y.ToString();
+                lbl_question_no.Text = (ques_count + 1).ToString();
             }
         }
         catch (Exception exp)
@@ -487,15 +486,15 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
     }
     protected void lnkbtn_next_Click(object sender, EventArgs e)
     {
-        x = x + 2;
-        int st = 2 - count % 2;
-        if (x >= count - st)
+        ques_offset = ques_offset + 2;
+        int last_page_size = 2 - count % 2;
+        if (ques_offset >= count - last_page_size)
         {
 
             lnkbtn_next.Enabled = false;
         }
         default_ques_display();
-        if (x == 0)
+        if (ques_offset == 0)
         {
             lnkbtn_previous.Enabled = false;
         }
@@ -507,15 +506,15 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
     }
     protected void lnkbtn_previous_Click(object sender, EventArgs e)
     {
-        x = x - 2;
+        ques_offset = ques_offset - 2;
         count = count - 2;
-        if (x == 0)
+        if (ques_offset == 0)
         {
             lnkbtn_previous.Enabled = false;
         }
         default_ques_display();
-        int st = 2 - count % 2;
-        if (x == count - st)
+        int last_page_size = 2 - count % 2;
+        if (ques_offset == count - last_page_size)
         {
             lnkbtn_next.Enabled = false;
         }
