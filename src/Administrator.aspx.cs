@@ -123,8 +123,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             
 
             adp.Fill(ds, ques_offset, 2, "QuestionUpload");
-            adp.Fill(ds, "hh");
-            count = ds.Tables["hh"].Rows.Count;
+            adp.Fill(ds, "AllQuestions");
+            count = ds.Tables["AllQuestions"].Rows.Count;
             if (ds.Tables["QuestionUpload"].Rows.Count > 0)
             {
                 DataList_show_default_ques.DataSource = ds;
@@ -270,8 +270,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         SqlTransaction trans = null;
         if (e.CommandName == "select")
         {
-            int secondRow = Convert.ToInt32(e.CommandArgument);
-            string jobid = GridView_company_applied_for_exam.Rows[secondRow].Cells[2].Text;
+            int idx = Convert.ToInt32(e.CommandArgument);
+            string jobid = GridView_company_applied_for_exam.Rows[idx].Cells[2].Text;
             SqlConnection con = new SqlConnection(conn);
             try
             {
@@ -286,8 +286,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 int temp = cmd.ExecuteNonQuery();
                 if (temp > 0)
                 {
-                    GridView_company_applied_for_exam.Rows[secondRow].Cells[5].Enabled = false;
-                    GridView_company_applied_for_exam.Rows[secondRow].Cells[5].ForeColor = System.Drawing.Color.SaddleBrown;
+                    GridView_company_applied_for_exam.Rows[idx].Cells[5].Enabled = false;
+                    GridView_company_applied_for_exam.Rows[idx].Cells[5].ForeColor = System.Drawing.Color.SaddleBrown;
                     trans.Commit();
                 }
                 else
@@ -368,8 +368,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
     }
     protected void Delete(object sender, GridViewDeleteEventArgs e)
     {
-        int ss = Convert.ToInt32(e.RowIndex);
-        string jobid = GridView_registered_company.Rows[ss].Cells[3].Text;
+        int idx = Convert.ToInt32(e.RowIndex);
+        string jobid = GridView_registered_company.Rows[idx].Cells[3].Text;
         SqlCommand cmd = null;
         SqlTransaction tran = null;
         SqlConnection con = new SqlConnection(conn);
@@ -464,9 +464,9 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         try
         {
             con.Open();
-            SqlParameter ssid = new SqlParameter();
-            ssid = cmd.Parameters.Add("@CompanyID", SqlDbType.VarChar, 50);
-            ssid.Value = "Administrator";
+            SqlParameter company_id = new SqlParameter();
+            company_id = cmd.Parameters.Add("@CompanyID", SqlDbType.VarChar, 50);
+            company_id.Value = "Administrator";
             int ques_count = (int)cmd.ExecuteScalar();
             if (ques_count == 0)
             {
