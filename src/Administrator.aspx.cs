@@ -57,12 +57,12 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
     private void image_upload()
     {
         string uploadMessage = "";
-        if (FileUpload_ques_image.PostedFile.FileName.ToString() == "")
+        if (FileUpload_ques_image.PostedFile.FileName == "")
         {
             lbl_msg.Text = "Select A File";
             return;
         }
-        string file_input = FileUpload_ques_image.FileName.ToString();
+        string file_input = FileUpload_ques_image.FileName;
         string file_name = file_input.Substring(file_input.LastIndexOf("\\") + 1);
         string file_extension = "";
         string file_name_only = "";
@@ -89,7 +89,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             }
             catch (Exception exp)
             {
-                uploadMessage = exp.Message.ToString();
+                uploadMessage = exp.Message;
             }
         }
         else
@@ -133,7 +133,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
         }
         finally
         {
@@ -168,7 +168,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
         }
         finally
         {
@@ -214,7 +214,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch(Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
         }
         finally 
         {
@@ -253,7 +253,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
         }
         finally 
         {
@@ -280,8 +280,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 cmd = new SqlCommand("sp_activate_company_for_online_exam",con );
                 cmd.Transaction = trans;
                 cmd.CommandType = CommandType.StoredProcedure;
-                SqlParameter jid = new SqlParameter();
-                jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
+                SqlParameter jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
                 jid.Value =jobid ;
                 int temp = cmd.ExecuteNonQuery();
                 if (temp > 0)
@@ -297,7 +296,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             }
             catch (Exception exp)
             {
-                lbl_msg.Text = exp.Message.ToString();
+                lbl_msg.Text = exp.Message;
                 trans?.Rollback();  }
             finally { con.Close(); con.Dispose(); cmd?.Dispose(); trans?.Dispose(); }
             }
@@ -329,7 +328,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
         }
         finally
         { con.Close(); con.Dispose(); cmd?.Dispose(); adp?.Dispose(); ds?.Dispose(); }
@@ -368,7 +367,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
     }
     protected void Delete(object sender, GridViewDeleteEventArgs e)
     {
-        int idx = Convert.ToInt32(e.RowIndex);
+        int idx = e.RowIndex;
         string jobid = GridView_registered_company.Rows[idx].Cells[3].Text;
         SqlCommand cmd = null;
         SqlTransaction tran = null;
@@ -380,9 +379,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             cmd = new SqlCommand("sp_delete_company_job",con);
             cmd.Transaction = tran;
             cmd.CommandType = CommandType.StoredProcedure;
-            SqlParameter jid = new SqlParameter();
-            jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
-            jid.Value = jobid.ToString();
+            SqlParameter jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
+            jid.Value = jobid;
             int temp = cmd.ExecuteNonQuery();
             if (temp != 0)
             {
@@ -397,7 +395,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
             tran?.Rollback();
         }
         finally { con.Close(); con.Dispose(); cmd?.Dispose(); tran?.Dispose(); }
@@ -419,9 +417,8 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
                 cmd = new SqlCommand("sp_deactivate_registered_company",con );
                 cmd.Transaction = tran;
                 cmd.CommandType = CommandType.StoredProcedure;
-                SqlParameter jid = new SqlParameter();
-                jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
-                jid.Value = jobid.ToString();
+                SqlParameter jid = cmd.Parameters.Add("@jobid", SqlDbType.VarChar, 50);
+                jid.Value = jobid;
                 int temp = cmd.ExecuteNonQuery();
                 GridView_registered_company.Rows[idx].Cells[6].Enabled = false;
                 if (temp != 0)
@@ -437,7 +434,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
             }
             catch (Exception exp)
             {
-                lbl_msg.Text = exp.Message.ToString();
+                lbl_msg.Text = exp.Message;
                 tran?.Rollback();
             }
             finally { con.Close(); con.Dispose(); cmd?.Dispose(); tran?.Dispose(); }
@@ -464,8 +461,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         try
         {
             con.Open();
-            SqlParameter company_id = new SqlParameter();
-            company_id = cmd.Parameters.Add("@CompanyID", SqlDbType.VarChar, 50);
+            SqlParameter company_id = cmd.Parameters.Add("@CompanyID", SqlDbType.VarChar, 50);
             company_id.Value = "Administrator";
             int ques_count = (int)cmd.ExecuteScalar();
             if (ques_count == 0)
@@ -480,7 +476,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-           lbl_msg.Text = exp.Message.ToString();
+           lbl_msg.Text = exp.Message;
         }
         finally { con.Close(); con.Dispose(); cmd.Dispose(); }
     }
@@ -536,8 +532,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         try
         {
             con.Open();
-            SqlParameter ques_type = new SqlParameter ();
-            ques_type = cmd.Parameters.Add ("@question_type",SqlDbType.VarChar ,50);
+            SqlParameter ques_type = cmd.Parameters.Add ("@question_type",SqlDbType.VarChar ,50);
             ques_type.Value = ddl_question_type.SelectedItem.ToString();
             ds = new DataSet();
            adp = new SqlDataAdapter();
@@ -551,7 +546,7 @@ public partial class Administrator : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception exp)
         {
-            lbl_msg.Text = exp.Message.ToString();
+            lbl_msg.Text = exp.Message;
         }
         finally
         { con.Close(); con.Dispose(); cmd.Dispose(); adp?.Dispose(); ds?.Dispose(); }
